@@ -1,0 +1,27 @@
+using DG.Tweening;
+using Ixberex;
+using UnityEngine;
+
+namespace SydaTia.Game
+{
+    public class HotUpdateNode : ExecuteNode
+    {
+        public HotUpdateNode()
+        {
+        }
+
+        public override void OnBegin()
+        {
+            TSingleton<RemoteConfigMgr>.S.Init();
+            TSingleton<RemoteConfigMgr>.S.StartChecker(OnUpdateFinish);
+        }
+
+        /// <summary>
+        /// The node counts as finished only once the checker invokes this callback.
+        /// </summary>
+        protected void OnUpdateFinish()
+        {
+            isFinish = true;
+        }
+    }
+}
