@@ -8,9 +8,26 @@ namespace Ixberex
 {
     public class RemoteConfigMgr_Filebase : TSingleton<RemoteConfigMgr_Filebase>
     {
+        private Action m_CheckerCallback;
+
         public RemoteConfigMgr_Filebase()
         {
         }
+
+        public void Init()
+        {
+            InitFirebaseRemoteConf();
+        }
+
+        /// <summary>
+        /// Fetches; the callback runs once the fetch has reported back, whether it succeeded or not.
+        /// </summary>
+        public void StartChecker(Action callback)
+        {
+            m_CheckerCallback = callback;
+            FetchRemoteConf();
+        }
+
         private void InitFirebaseRemoteConf()
         {
             // Defaults are set only once the Firebase dependency check reports back through
@@ -91,6 +108,7 @@ namespace Ixberex
                     Log.i("Latest Fetch call still pending.");
                     break;
             }
+            m_CheckerCallback?.Invoke();
         }
 
 

@@ -9,7 +9,7 @@ namespace SydaTia.Game
         private List<Sprite> m_BallSpriteList;
         ResLoader m_Loader;
         /// <summary>
-        /// Starts at 0 but is raised before use, so the first call returns entry 1, not 0.
+        /// Row of the next GetSprite call; used, then raised, so the first call returns row 0.
         /// </summary>
         private int m_Index;
 
@@ -20,8 +20,8 @@ namespace SydaTia.Game
 
         public void InitMgr()
         {
-            // A second call keeps the loader and frees what it loaded, but the cached sprite list
-            // is not rebuilt.
+            // A second call keeps the loader, frees what it loaded and drops the sprite list, so
+            // the next GetSprite loads it again.
             if (m_Loader == null)
             {
                 m_Loader = ResLoader.Allocate("ThemeControl");
@@ -29,6 +29,7 @@ namespace SydaTia.Game
             else
             {
                 m_Loader.ReleaseAllRes();
+                m_BallSpriteList = null;
             }
         }
 
@@ -52,9 +53,8 @@ namespace SydaTia.Game
             {
                 LoadSprite();
             }
-            m_Index += 1;
-            // Cycles through rows, e.g. with 3 rows calls give 1, 2, 0, 1.
-            return m_BallSpriteList[m_Index % TDBallTable.dataList.Count];
+            // Cycles through rows, e.g. with 3 rows calls give 0, 1, 2, 0.
+            return m_BallSpriteList[m_Index++ % TDBallTable.dataList.Count];
         }
 
     }

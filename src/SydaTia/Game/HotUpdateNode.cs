@@ -12,8 +12,8 @@ namespace SydaTia.Game
 
         public override void OnBegin()
         {
-            TSingleton<RemoteConfigMgr>.S.Init();
-            TSingleton<RemoteConfigMgr>.S.StartChecker(OnUpdateFinish);
+            TSingleton<RemoteConfigMgr_Filebase>.S.Init();
+            TSingleton<RemoteConfigMgr_Filebase>.S.StartChecker(OnUpdateFinish);
         }
 
         /// <summary>

@@ -1,0 +1,11 @@
+namespace Ixberex
+{
+    public class ExecuteNode
+    {
+        public bool isFinish;
+
+        public virtual void OnBegin()
+        {
+        }
+    }
+}
