@@ -52,7 +52,7 @@ public class GameTests
         var node = new HotUpdateNode();
         node.OnBegin();
         Assert.True(Finished(node));
-        Assert.Equal("default local string", RemoteConfigMgr_Filebase.S.GetRemoteConfValue("config_test_string").StringValue);
+        Assert.Equal("default local string", RemoteConfigMgr_Firebase.S.GetRemoteConfValue("config_test_string").StringValue);
 
         var file = Path.GetTempFileName();
         File.WriteAllText(file, "config_test_string=from the server\n");
@@ -60,7 +60,7 @@ public class GameTests
         node = new HotUpdateNode();
         node.OnBegin();
         Assert.True(Finished(node));
-        Assert.Equal("from the server", RemoteConfigMgr_Filebase.S.GetRemoteConfValue("config_test_string").StringValue);
+        Assert.Equal("from the server", RemoteConfigMgr_Firebase.S.GetRemoteConfValue("config_test_string").StringValue);
         Environment.SetEnvironmentVariable("FIREBASE_REMOTE_CONFIG", null);
     }
 

@@ -14,7 +14,7 @@ while (!launcher.hotUpdateNode.isFinish)
 {
     Thread.Sleep(10);
 }
-Debug.Log("config_test_string: " + RemoteConfigMgr_Filebase.S.GetRemoteConfValue("config_test_string").StringValue);
+Debug.Log("config_test_string: " + RemoteConfigMgr_Firebase.S.GetRemoteConfValue("config_test_string").StringValue);
 for (int i = 0; i < 4; i++)
 {
     Debug.Log("sprite: " + BallSpriteMgr.S.GetSprite().name);

@@ -6,19 +6,19 @@ namespace Ixberex
 {
     public class SDKMgr : TMonoSingleton<SDKMgr>
     {
-        private Task<DependencyStatus> m_FilebaseDepTask;
+        private Task<DependencyStatus> m_FirebaseDepTask;
 
         public override void OnSingletonInit()
         {
-            m_FilebaseDepTask = FirebaseApp.CheckAndFixDependenciesAsync();
+            m_FirebaseDepTask = FirebaseApp.CheckAndFixDependenciesAsync();
         }
 
         /// <summary>
         /// Runs the callback once the dependency check reports Available, at once if it already has.
         /// </summary>
-        public void RegisterFilebaseDepInitCB(Action callback)
+        public void RegisterFirebaseDepInitCB(Action callback)
         {
-            m_FilebaseDepTask.ContinueWith(task =>
+            m_FirebaseDepTask.ContinueWith(task =>
             {
                 if (task.Result == DependencyStatus.Available)
                 {

@@ -12,8 +12,8 @@ namespace SydaTia.Game
 
         public override void OnBegin()
         {
-            TSingleton<RemoteConfigMgr_Filebase>.S.Init();
-            TSingleton<RemoteConfigMgr_Filebase>.S.StartChecker(OnUpdateFinish);
+            TSingleton<RemoteConfigMgr_Firebase>.S.Init();
+            TSingleton<RemoteConfigMgr_Firebase>.S.StartChecker(OnUpdateFinish);
         }
 
         /// <summary>

@@ -6,11 +6,11 @@ using UnityEngine;
 
 namespace Ixberex
 {
-    public class RemoteConfigMgr_Filebase : TSingleton<RemoteConfigMgr_Filebase>
+    public class RemoteConfigMgr_Firebase : TSingleton<RemoteConfigMgr_Firebase>
     {
         private Action m_CheckerCallback;
 
-        public RemoteConfigMgr_Filebase()
+        public RemoteConfigMgr_Firebase()
         {
         }
 
@@ -32,7 +32,7 @@ namespace Ixberex
         {
             // Defaults are set only once the Firebase dependency check reports back through
             // SDKMgr.
-            TMonoSingleton<SDKMgr>.S.RegisterFilebaseDepInitCB(InitDefaultConf);
+            TMonoSingleton<SDKMgr>.S.RegisterFirebaseDepInitCB(InitDefaultConf);
         }
 
         /// <summary>
