@@ -50,7 +50,7 @@ namespace Ixberex
                 if (m_SdkInstanceObject == null)
                 {
                     // The Java instance is fetched once and reused for every later call.
-                    m_SdkInstanceObject = SdKClass.CallStatic<AndroidJavaObject>("instance");
+                    m_SdkInstanceObject = SdkClass.CallStatic<AndroidJavaObject>("instance");
                 }
 
 
@@ -58,7 +58,7 @@ namespace Ixberex
             }
         }
 
-        public AndroidJavaClass SdKClass
+        public AndroidJavaClass SdkClass
         {
             get
             {
