@@ -60,9 +60,8 @@ namespace Ixberex
         public void FetchRemoteConf()
         {
             // A zero cache expiry asks the server every time, which makes throttling more likely.
-            System.Threading.Tasks.Task FetchAsync = FirebaseRemoteConfig.FetchAsync(TimeSpan.Zero);
             // The continuation may run off the Unity main thread, so it only logs and activates.
-            FetchAsync.ContinueWith(OnFetchComplete);
+            FirebaseRemoteConfig.FetchAsync(TimeSpan.Zero).ContinueWith(OnFetchComplete);
         }
 
         /// <summary>
