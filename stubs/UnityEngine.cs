@@ -48,9 +48,6 @@ namespace UnityEngine
         public static RuntimePlatform platform;
     }
 
-    public class AndroidJNI { }
-    public class AndroidJNIHelper { }
-
     /// <summary>
     /// A Java object, named by the path of calls that made it.
     /// </summary>

@@ -1,10 +1,5 @@
 using UnityEngine;
 
-using AndroidJNI = UnityEngine.AndroidJNI;
-using AndroidJNIHelper = UnityEngine.AndroidJNIHelper;
-using AndroidJavaObject = UnityEngine.AndroidJavaObject;
-using AndroidJavaClass = UnityEngine.AndroidJavaClass;
-
 namespace Ixberex
 {
     /// <summary>
