@@ -22,7 +22,7 @@ namespace Ixberex
         public WeMob() { }
 
         /// <summary>
-        /// 获取当前tivity对象
+        /// 获取当前activity对象
         /// </summary>
         public AndroidJavaObject activityObject
         {
